@@ -54,6 +54,10 @@ public class PlayerManager : NetworkBehaviour
     [Command]
     public void CmdRemovePlayer()
     {
-
+        if (playersList.Count == 0) return;
+        GameObject player = playersList[^1];
+        playersList.RemoveAt(playersList.Count - 1);
+        Debug.Log($"DEBUG - PlayerManager - CmdRemovePlayer {player.GetComponent<PlayerData>().playerIndex}");
+        NetworkServer.Destroy(player);
     }
 }

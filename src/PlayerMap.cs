@@ -1,0 +1,1 @@
+public record PlayerMap(int rewiredPlayerId, string name, int playerIndex);
