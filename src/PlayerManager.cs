@@ -32,7 +32,7 @@ public class PlayerManager : NetworkBehaviour
         
         // Post-increment: this player takes the shared counter's current value and the next player
         // gets one more.
-        player.GetComponent<PlayerData>().playerIndex = NetworkController.instance.playerIndex++;
+        player.GetComponent<PlayerData>().playerNumber = NetworkController.instance.playerIndex++;
         Debug.Log("DEBUG - PlayerManager - Pós GetComponent<PlayerData>");
         // The match id is set before spawning so the player is placed in its match from the first
         // spawn.
@@ -57,7 +57,7 @@ public class PlayerManager : NetworkBehaviour
         if (playersList.Count == 0) return;
         GameObject player = playersList[^1];
         playersList.RemoveAt(playersList.Count - 1);
-        Debug.Log($"DEBUG - PlayerManager - CmdRemovePlayer {player.GetComponent<PlayerData>().playerIndex}");
+        Debug.Log($"DEBUG - PlayerManager - CmdRemovePlayer {player.GetComponent<PlayerData>().playerNumber}");
         NetworkServer.Destroy(player);
     }
 }

@@ -59,10 +59,10 @@ public class PlayersAssignment : MonoBehaviour
     /// <param name="value"> Whether players can be assigned or not. </param>
     public void PlayerCanAssign(bool value)
     {
-        // Toggles the Assignment maps for every Rewired player, including ones already assigned.
+        // Toggles the Assignment maps for every Rewired player; ones already assigned stay off.
         for (int playerIndex = 0; playerIndex < ReInput.players.Players.Count; playerIndex++)
         {
-            ReInput.players.Players[playerIndex].controllers.maps.SetMapsEnabled(value, "Assignment"); 
+            ReInput.players.Players[playerIndex].controllers.maps.SetMapsEnabled(value && !playersMap.Exists(map => map.rewiredPlayerId == playerIndex), "Assignment"); 
         }
     }
 }
