@@ -60,9 +60,9 @@ public class PlayersAssignment : MonoBehaviour
     public void PlayerCanAssign(bool value)
     {
         // Toggles the Assignment maps for every Rewired player; ones already assigned stay off.
-        for (int playerIndex = 0; playerIndex < ReInput.players.Players.Count; playerIndex++)
+        for (int rewiredPlayerId = 0; rewiredPlayerId < ReInput.players.Players.Count; rewiredPlayerId++)
         {
-            ReInput.players.Players[playerIndex].controllers.maps.SetMapsEnabled(value && !playersMap.Exists(map => map.rewiredPlayerId == playerIndex), "Assignment"); 
+            ReInput.players.Players[rewiredPlayerId].controllers.maps.SetMapsEnabled(value && !playersMap.Exists(map => map.rewiredPlayerId == rewiredPlayerId), "Assignment"); 
         }
     }
 }
